@@ -14,8 +14,7 @@ namespace Subiekt_excel_import
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The form's modal dialog loop runs the application, so closing it ends the program.
-            Form1 main = new Form1();
-            main.ShowDialog();
+            new Form1().ShowDialog();
         }
     }
 }
